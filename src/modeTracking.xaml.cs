@@ -1,0 +1,241 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using Microsoft.Phone.Controls;
+using System.Net;
+using System.IO;
+using System.Device.Location;
+using System.Text;
+using System.Windows.Threading;
+using Microsoft.Devices.Sensors;
+
+namespace Isportive
+{
+    public partial class modeTracking : PhoneApplicationPage
+    {
+        // Random number generator
+        readonly Random random = new Random();
+
+        IGeoPositionWatcher<GeoCoordinate> watcher;
+        Accelerometer accelerometer;
+        DispatcherTimer dt;
+        int enregistrement = 1;
+
+        bool isEmulator = true;
+        
+        public modeTracking()
+        {
+            InitializeComponent();
+            if (!isEmulator)
+            {
+                watcher = new GeoCoordinateWatcher();
+                watcher.PositionChanged += new EventHandler<GeoPositionChangedEventArgs<GeoCoordinate>>(watcher_PositionChanged);
+                watcher.StatusChanged += new EventHandler<GeoPositionStatusChangedEventArgs>(watcher_StatusChanged);
+
+                accelerometer = new Accelerometer();
+                accelerometer.ReadingChanged += new EventHandler<AccelerometerReadingEventArgs>(accelerometer_ReadingChanged);
+            }
+            
+        }
+
+        //quitter le mode tracking
+        private void buttonQuitter_Click(object sender, RoutedEventArgs e)
+        {
+            Uri uri = new Uri("/ecranPrincipal.xaml", UriKind.Relative);
+            NavigationService.Navigate(uri);
+        }
+
+        private void watcher_StatusChanged(object sender, GeoPositionStatusChangedEventArgs e)
+        {
+            TextStatus.Text = e.Status.ToString();
+        }
+
+        private void watcher_PositionChanged(object sender, GeoPositionChangedEventArgs<GeoCoordinate> e)
+        {
+            TextLatitude.Text = e.Position.Location.Latitude.ToString();
+            TextLongitude.Text = e.Position.Location.Longitude.ToString();
+        }
+
+        private void accelerometer_ReadingChanged(object sender, AccelerometerReadingEventArgs e)
+        {
+            TextX.Text = e.X.ToString();
+            TextY.Text = e.Y.ToString();
+            TextZ.Text = e.Z.ToString();
+
+
+            envoiDonnees(e.X.ToString(),e.Y.ToString(),e.Z.ToString(),TextLatitude.Text,TextLongitude.Text);
+        }
+
+        private void CreateGeoPositionEmulator()
+        {
+            // Firstly, create a [random] coordinate ...
+            var coordinate = CreateRandomCoordinate();
+
+            TextLatitude.Text = coordinate.Latitude.ToString();
+            TextLongitude.Text = coordinate.Longitude.ToString();
+            if (TextStatus.Text == "") TextStatus.Text = "Mode Emulateur";
+        }
+
+        private GeoCoordinate CreateRandomCoordinate()
+        {
+            // Get a latitude between -90 and 90 ...
+            var latitude = random.NextDouble() * 180 - 90;
+
+            // and a longitude between -180 and 180.
+            var longitude = random.NextDouble() * 360 - 180;
+
+            return new GeoCoordinate(latitude, longitude);
+        }
+
+        private void CreateAccelerometerEmulator()
+        {
+            var resultatX = random.NextDouble() * 2 - 1;
+            var resultatY = random.NextDouble() * 2 - 1;
+            var resultatZ = random.NextDouble() * 2 - 1;
+
+            TextX.Text = resultatX.ToString();
+            TextY.Text = resultatY.ToString();
+            TextZ.Text = resultatZ.ToString();
+
+            envoiDonnees(TextX.Text, TextY.Text, TextZ.Text, TextLatitude.Text, TextLongitude.Text);
+        }
+
+        private void envoiDonnees(string X,string Y,string Z,string la,string lo)
+        {
+             GestionFichier gestFichier = MainPage.getGestionFichier();
+             gestFichier.setInfoTracking("LOL");
+
+            // Create a HTTP Web Request
+            var request = "http://localhost/projet2/iSportive_10_03_2011/mobile/tracking.php?log_itracking=kkk&pwd_itracking=PASSWORD_PLACEHOLDER&num_itracking=350272&act_itracking=marche";
+            HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(request);
+
+            HttpWReq.ContentType = "multipart/form-data;";
+            HttpWReq.Method = "POST";
+
+            var stream = HttpWReq.EndGetRequestStream(HttpWReq.BeginGetRequestStream(new AsyncCallback(AsyncRequestWriter), null));
+
+            var sw = new StreamWriter(stream, Encoding.GetEncoding("iso-8859-1"));
+            sw.Write("proute");
+
+            sw.Close();
+            stream.Close();
+
+            // Start the asynchronous operation to get the response
+            HttpWReq.BeginGetResponse(new AsyncCallback(UploadResponseCallback), HttpWReq);
+
+        }
+
+
+
+        private void AsyncRequestWriter(IAsyncResult result)
+        {
+
+        }
+
+        private void UploadRequestCallback(IAsyncResult result)
+        {
+            GestionFichier gestFichier = MainPage.getGestionFichier();
+            
+            byte[] data = Encoding.GetEncoding("iso-8859-1").GetBytes(gestFichier.getInfoTracking());
+
+            HttpWebRequest webRequest = (HttpWebRequest)result.AsyncState;
+            // End the operation
+            Stream outputStream = webRequest.EndGetRequestStream(result);
+            outputStream.Write(data, 0, data.Length);
+            outputStream.Close();
+
+            // Start the asynchronous operation to get the response
+            webRequest.BeginGetResponse(new AsyncCallback(UploadResponseCallback), webRequest);
+        }
+
+
+        private void UploadResponseCallback(IAsyncResult result)
+        {
+            var webRequest = (HttpWebRequest)result.AsyncState;
+            // End the operation
+            var response = (HttpWebResponse)webRequest.EndGetResponse(result);
+
+            using (StreamReader streamReader = new StreamReader(response.GetResponseStream()))
+            {
+                var UploadResult = streamReader.ReadToEnd();
+                Deployment.Current.Dispatcher.BeginInvoke(() =>
+                {
+                    TextStatus.Text = UploadResult;
+                });
+            }
+        }
+
+        public void GetStatusesCallBack(IAsyncResult result)
+        {
+            HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)result.AsyncState).EndGetResponse(result);
+            StreamReader streamReader1 = new StreamReader(response.GetResponseStream());
+            string responseString = streamReader1.ReadToEnd();
+            streamReader1.Close();
+            response.Close();
+
+                responseString = responseString + " " + enregistrement;
+                Deployment.Current.Dispatcher.BeginInvoke(() =>
+                {
+                    TextStatus.Text = responseString;
+                
+                });
+            enregistrement += 1;
+
+        }
+
+        private void Timer()
+        {
+            if (this.dt != null)
+                this.dt.Stop();
+            this.dt = new DispatcherTimer();
+            this.dt.Interval = new TimeSpan(0, 0, 0, 1);
+            this.dt.Tick += new EventHandler(dt_Tick);
+            this.dt.Start();
+        }
+
+        private void dt_Tick(object sender, EventArgs e)
+        {
+            CreateGeoPositionEmulator();
+            CreateAccelerometerEmulator();
+        }
+
+        private void buttonStart_Click(object sender, RoutedEventArgs e)
+        {
+
+            if (isEmulator)
+            {
+                this.Timer();
+            }
+            else
+            {
+                watcher.Start();
+                accelerometer.Start();
+            }
+
+          
+
+        }
+
+        private void buttonStop_Click(object sender, RoutedEventArgs e)
+        {
+            if (isEmulator)
+            {
+                if (this.dt != null)
+                    this.dt.Stop();
+
+                TextLatitude.Text = "";
+                TextLongitude.Text = "";
+                TextStatus.Text = "";
+                TextX.Text = "";
+                TextY.Text = "";
+                TextZ.Text = "";
+            }
+            else
+            {
+                watcher.Stop();
+                accelerometer.Stop();
+            }
+        }
+    }
+}

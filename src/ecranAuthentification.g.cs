@@ -1,0 +1,75 @@
+#pragma warning disable 1591
+
+namespace Isportive {
+    
+    
+    /// <summary>
+    /// ecranAuthentification
+    /// </summary>
+    public partial class ecranAuthentification : Microsoft.Phone.Controls.PhoneApplicationPage {
+        
+        /// <summary>
+        /// LayoutRoot Grid.
+        /// </summary>
+        internal System.Windows.Controls.Grid LayoutRoot;
+        
+        /// <summary>
+        /// image1 Image.
+        /// </summary>
+        internal System.Windows.Controls.Image image1;
+        
+        /// <summary>
+        /// button1 Button.
+        /// </summary>
+        internal System.Windows.Controls.Button button1;
+        
+        /// <summary>
+        /// textBlock1 TextBlock.
+        /// </summary>
+        internal System.Windows.Controls.TextBlock textBlock1;
+        
+        /// <summary>
+        /// textBox TextBox.
+        /// </summary>
+        internal System.Windows.Controls.TextBox textBox;
+        
+        /// <summary>
+        /// textBlock2 TextBlock.
+        /// </summary>
+        internal System.Windows.Controls.TextBlock textBlock2;
+        
+        /// <summary>
+        /// textBox2 TextBox.
+        /// </summary>
+        internal System.Windows.Controls.TextBox textBox2;
+        
+        /// <summary>
+        /// button2 Button.
+        /// </summary>
+        internal System.Windows.Controls.Button button2;
+        
+        private bool _contentLoaded;
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/Isportive;component/ecranAuthentification.xaml", System.UriKind.Relative));
+            this.LayoutRoot = ((System.Windows.Controls.Grid)(this.FindName("LayoutRoot")));
+            this.image1 = ((System.Windows.Controls.Image)(this.FindName("image1")));
+            this.button1 = ((System.Windows.Controls.Button)(this.FindName("button1")));
+            this.textBlock1 = ((System.Windows.Controls.TextBlock)(this.FindName("textBlock1")));
+            this.textBox = ((System.Windows.Controls.TextBox)(this.FindName("textBox")));
+            this.textBlock2 = ((System.Windows.Controls.TextBlock)(this.FindName("textBlock2")));
+            this.textBox2 = ((System.Windows.Controls.TextBox)(this.FindName("textBox2")));
+            this.button2 = ((System.Windows.Controls.Button)(this.FindName("button2")));
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -104,25 +104,25 @@ namespace Isportive
         private void envoiDonnees(string X,string Y,string Z,string la,string lo)
         {
              GestionFichier gestFichier = MainPage.getGestionFichier();
-             gestFichier.setInfoTracking("LOL");
+             gestFichier.setInfoTracking(X + ";" + Y + ";" + Z + ";" + la + ";" + lo);
+
+             string connection = gestFichier.getInfoConnection();
+
+             connection = connection.Replace("\n", " ");
+             string[] connectionInfo = connection.Split(' ');
+             string log_u = connectionInfo[0];
+             string pwd_u = connectionInfo[1];
+             string num_u = connectionInfo[2];
 
             // Create a HTTP Web Request
-            var request = "http://localhost/projet2/iSportive_10_03_2011/mobile/tracking.php?log_itracking=kkk&pwd_itracking=PASSWORD_PLACEHOLDER&num_itracking=350272&act_itracking=marche";
+            var request = gestFichier.getInfoLien() + "mobile/tracking.php?log_itracking=" + log_u + "&pwd_itracking=" + pwd_u + "&num_itracking=" + num_u + "&act_itracking=marche";
             HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(request);
 
             HttpWReq.ContentType = "multipart/form-data;";
             HttpWReq.Method = "POST";
 
-            var stream = HttpWReq.EndGetRequestStream(HttpWReq.BeginGetRequestStream(new AsyncCallback(AsyncRequestWriter), null));
-
-            var sw = new StreamWriter(stream, Encoding.GetEncoding("iso-8859-1"));
-            sw.Write("proute");
-
-            sw.Close();
-            stream.Close();
-
-            // Start the asynchronous operation to get the response
-            HttpWReq.BeginGetResponse(new AsyncCallback(UploadResponseCallback), HttpWReq);
+            // Start the asynchronous operation to write the stored readings, then get the response
+            HttpWReq.BeginGetRequestStream(new AsyncCallback(UploadRequestCallback), HttpWReq);
 
         }
 

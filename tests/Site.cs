@@ -85,3 +85,26 @@ namespace Isportive.Tests
         }
     }
 }
+
+namespace Isportive.Tests
+{
+    public class Tracking : AvecLeSite
+    {
+        [Fact]
+        public void Les_releves_montres_sont_envoyes_sous_le_login_stocke_et_Stop_vide_les_champs()
+        {
+            SeConnecter("max", "azerty", "0611223344");
+            Attendre(() => Ecran.Page() is ecranprincipal);
+            Faire("tap buttonTracking", "tap buttonStart");
+            string Montre() => string.Join(";", Texte("TextX"), Texte("TextY"), Texte("TextZ"), Texte("TextLatitude"), Texte("TextLongitude"));
+            Attendre(() => Texte("TextX") != "" && Texte("TextStatus").EndsWith(Montre()));
+            Assert.Equal(Montre(), site.Releves("max")[^1]);
+            Assert.StartsWith(site.Releves("max").Count + " relevé(s) enregistré(s) pour max", Texte("TextStatus"));
+
+            Faire("tap buttonEnd");
+            Assert.Equal("", Montre().Replace(";", "") + Texte("TextStatus"));
+            Faire("tap buttonQuitter");
+            Assert.IsType<ecranprincipal>(Ecran.Page());
+        }
+    }
+}

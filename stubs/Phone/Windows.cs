@@ -117,6 +117,7 @@ namespace System.Windows.Threading
     public class DispatcherTimer
     {
         private System.Threading.Timer minuterie;
+        private int enAttente;
 
         public TimeSpan Interval { get; set; }
 
@@ -128,11 +129,17 @@ namespace System.Windows.Threading
         {
             Stop();
             IsEnabled = true;
-            minuterie = new System.Threading.Timer(_ => Deployment.Current.Dispatcher.BeginInvoke(() =>
+            // Comme sur le téléphone, un Tick qui attend son tour dans la file n'est pas posté à nouveau.
+            minuterie = new System.Threading.Timer(_ =>
             {
-                if (IsEnabled)
-                    Tick?.Invoke(this, EventArgs.Empty);
-            }), null, Interval, Interval);
+                if (System.Threading.Interlocked.Exchange(ref enAttente, 1) == 0)
+                    Deployment.Current.Dispatcher.BeginInvoke(() =>
+                    {
+                        enAttente = 0;
+                        if (IsEnabled)
+                            Tick?.Invoke(this, EventArgs.Empty);
+                    });
+            }, null, Interval, Interval);
         }
 
         public void Stop()

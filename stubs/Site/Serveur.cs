@@ -1,6 +1,7 @@
 // Stand-in du site web Isportive : un petit serveur HTTP sur la boucle locale qui répond, sous tout
-// préfixe, aux pages mobile/validation.php et mobile/recept_friends.php, d'après les utilisateurs
-// de utilisateurs.txt (login, mot de passe, numéro, amis).
+// préfixe, aux pages mobile/validation.php, mobile/recept_friends.php et mobile/tracking.php, d'après
+// les utilisateurs de utilisateurs.txt (login, mot de passe, numéro, amis). Il garde en mémoire les
+// relevés envoyés par chaque utilisateur.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,7 @@ namespace Site
 
         private readonly HttpListener ecoute = new HttpListener();
         private readonly Dictionary<string, string[]> utilisateurs;
+        private readonly Dictionary<string, List<string>> releves = new Dictionary<string, List<string>>();
 
         public Serveur(int port, string fichierUtilisateurs)
         {
@@ -34,6 +36,13 @@ namespace Site
         {
             ecoute.Start();
             new Thread(Servir) { IsBackground = true }.Start();
+        }
+
+        // Les relevés reçus de cet utilisateur, dans l'ordre d'arrivée.
+        public List<string> Releves(string login)
+        {
+            lock (releves)
+                return releves.TryGetValue(login, out List<string> liste) ? new List<string>(liste) : new List<string>();
         }
 
         private void Servir()
@@ -64,6 +73,20 @@ namespace Site
                     return refus;
                 string[] amis = utilisateur[3].Split(',', StringSplitOptions.RemoveEmptyEntries);
                 return amis.Length == 0 ? "Vous n'avez actuellement pas d'amis." : string.Join("\n", amis);
+            }
+            if (page.EndsWith("/mobile/tracking.php"))
+            {
+                string[] utilisateur = Utilisateur(q["log_itracking"], q["pwd_itracking"], q["num_itracking"]);
+                if (utilisateur == null)
+                    return refus;
+                string corps = new StreamReader(requete.InputStream, Encoding.Latin1).ReadToEnd();
+                lock (releves)
+                {
+                    if (!releves.TryGetValue(utilisateur[0], out List<string> liste))
+                        releves[utilisateur[0]] = liste = new List<string>();
+                    liste.AddRange(corps.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
+                    return liste.Count + " relevé(s) enregistré(s) pour " + utilisateur[0] + ", dernier : " + liste.LastOrDefault();
+                }
             }
             return null;
         }

@@ -30,13 +30,12 @@ namespace Isportive
             this.lien = gestFichier.getInfoLien();
             string connection = gestFichier.getInfoConnection();
 
-            connection = connection.Replace("\n", " ");
-            string[] connectionInfo = connection.Split(' ');
+            string[] connectionInfo = connection.Split('\n');
             string log_u = connectionInfo[0];
             string pwd_u = connectionInfo[1];
             string num_u = connectionInfo[2];
 
-            string url = this.lien + "mobile/recept_friends.php?login_f=" + log_u + "&pwd_f=" + pwd_u + "&num_f=" + num_u;
+            string url = this.lien + "mobile/recept_friends.php?login_f=" + Uri.EscapeDataString(log_u) + "&pwd_f=" + Uri.EscapeDataString(pwd_u) + "&num_f=" + Uri.EscapeDataString(num_u);
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
             request.Method = "GET";
             IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(GetStatusesCallBack), request);

@@ -24,11 +24,9 @@ namespace Isportive
                 if (gestionFichier.getInfoConnection().Contains("\n"))
                 {
                     string texteTotal = gestionFichier.getInfoConnection();
-                    // Example: "jo\npw\n0612\n" becomes "jo pw 0612 ". Splitting gives jo, pw,
-                    // 0612 and a trailing empty entry. Fields are taken by position.
-                    texteTotal = texteTotal.Replace("\n", " ");
-
-                    string[] tabTexteTotal = texteTotal.Split(' ');
+                    // Example: splitting "jo\npw\n0612\n" on the newlines gives jo, pw, 0612 and a
+                    // trailing empty entry. Fields are taken by position.
+                    string[] tabTexteTotal = texteTotal.Split('\n');
                     string log = tabTexteTotal[0];
                     string pwd = tabTexteTotal[1];
                     string tel = tabTexteTotal[2];

@@ -108,14 +108,13 @@ namespace Isportive
 
              string connection = gestFichier.getInfoConnection();
 
-             connection = connection.Replace("\n", " ");
-             string[] connectionInfo = connection.Split(' ');
+             string[] connectionInfo = connection.Split('\n');
              string log_u = connectionInfo[0];
              string pwd_u = connectionInfo[1];
              string num_u = connectionInfo[2];
 
             // Create a HTTP Web Request
-            var request = gestFichier.getInfoLien() + "mobile/tracking.php?log_itracking=" + log_u + "&pwd_itracking=" + pwd_u + "&num_itracking=" + num_u + "&act_itracking=marche";
+            var request = gestFichier.getInfoLien() + "mobile/tracking.php?log_itracking=" + Uri.EscapeDataString(log_u) + "&pwd_itracking=" + Uri.EscapeDataString(pwd_u) + "&num_itracking=" + Uri.EscapeDataString(num_u) + "&act_itracking=marche";
             HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(request);
 
             HttpWReq.ContentType = "multipart/form-data;";

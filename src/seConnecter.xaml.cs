@@ -32,8 +32,7 @@ namespace Isportive
                 {
                     string connection = gestFichier.getInfoConnection();
 
-                    connection = connection.Replace("\n", " ");
-                    string[] connectionInfo = connection.Split(' ');
+                    string[] connectionInfo = connection.Split('\n');
                     string log_u = connectionInfo[0];
                     string pwd_u = connectionInfo[1];
                     string num_u = connectionInfo[2];
@@ -70,7 +69,7 @@ namespace Isportive
             num = textBoxCode.Text;
 
             string url = null;
-            url = this.lien + "mobile/validation.php?log_iconnect=" + this.log + "&pwd_iconnect=" + this.mdp + "&num_iconnect=" + this.num;
+            url = this.lien + "mobile/validation.php?log_iconnect=" + Uri.EscapeDataString(this.log) + "&pwd_iconnect=" + Uri.EscapeDataString(this.mdp) + "&num_iconnect=" + Uri.EscapeDataString(this.num);
          
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
             request.Method = "GET";

@@ -73,10 +73,10 @@ namespace Isportive.Tests
             Ouvrir("/ecranConfigPerso.xaml");
             Assert.Equal("", Texte("textBoxLog") + Texte("textBoxPwd") + Texte("textBoxCode"));
 
-            Fichiers.setInfoConnection("jo", "secret", "0612");
+            Fichiers.setInfoConnection("jo", "mon secret", "0612");
             Ouvrir("/ecranprincipal.xaml");
             Faire("tap button1", "tap button1");
-            Assert.Equal(new[] { "jo", "secret", "0612" }, new[] { Texte("textBoxLog"), Texte("textBoxPwd"), Texte("textBoxCode") });
+            Assert.Equal(new[] { "jo", "mon secret", "0612" }, new[] { Texte("textBoxLog"), Texte("textBoxPwd"), Texte("textBoxCode") });
             Faire("type textBoxLog lea", "type textBoxPwd mdp", "type textBoxCode 0698", "tap button2");
             Assert.IsType<ecranprincipal>(Ecran.Page());
             Assert.Equal("lea\nmdp\n0698\n", Fichiers.getInfoConnection());

@@ -76,7 +76,8 @@ namespace Isportive.Tests
         [Fact]
         public void Sans_amis_la_page_le_dit()
         {
-            SeConnecter("lea", "motdepasse", "0698765432");
+            // Le mot de passe de zoe a une espace et une esperluette, qui doivent arriver telles quelles.
+            SeConnecter("zoe", "un & deux", "0600000000");
             Attendre(() => Ecran.Page() is ecranprincipal);
             Faire("tap buttonAmis");
             Attendre(() => Texte("textBlockErreur") != "");

@@ -50,7 +50,19 @@ namespace Isportive
 
         public void GetStatusesCallBack(IAsyncResult result)
         {
-            HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)result.AsyncState).EndGetResponse(result);
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)((HttpWebRequest)result.AsyncState).EndGetResponse(result);
+            }
+            catch (WebException e)
+            {
+                Deployment.Current.Dispatcher.BeginInvoke(() =>
+                {
+                    textBlockErreur.Text = e.Message;
+                });
+                return;
+            }
             StreamReader streamReader1 = new StreamReader(response.GetResponseStream());
             string responseString = streamReader1.ReadToEnd();
             streamReader1.Close();

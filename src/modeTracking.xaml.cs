@@ -153,7 +153,19 @@ namespace Isportive
         {
             var webRequest = (HttpWebRequest)result.AsyncState;
             // End the operation
-            var response = (HttpWebResponse)webRequest.EndGetResponse(result);
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)webRequest.EndGetResponse(result);
+            }
+            catch (WebException e)
+            {
+                Deployment.Current.Dispatcher.BeginInvoke(() =>
+                {
+                    TextStatus.Text = e.Message;
+                });
+                return;
+            }
 
             using (StreamReader streamReader = new StreamReader(response.GetResponseStream()))
             {

@@ -84,6 +84,26 @@ namespace Isportive.Tests
             Assert.Equal("Aucun ami en ligne", Texte("textBlockErreur"));
             Assert.Null(((Map)Ecran.Page().FindName("map1")).Center);
         }
+
+        [Fact]
+        public void Un_serveur_injoignable_est_signale_sur_chaque_page()
+        {
+            Fichiers.setInfoConnection("jo", "secret", "0612345678");
+            Fichiers.setInfoLien("http://localhost:1/tel/");
+            Ouvrir("/seConnecter.xaml");
+            Faire("tap button2");
+            Attendre(() => Texte("textBlockErreur") != "");
+            Assert.IsType<seConnecter>(Ecran.Page());
+
+            Ouvrir("/ecranAmis.xaml");
+            Attendre(() => Texte("textBlockErreur") != "");
+            Assert.Null(((Map)Ecran.Page().FindName("map1")).Center);
+
+            Ouvrir("/modeTracking.xaml");
+            Faire("tap buttonStart");
+            Attendre(() => Texte("TextStatus") != "" && Texte("TextStatus") != "Mode Emulateur");
+            Faire("tap buttonEnd");
+        }
     }
 }
 

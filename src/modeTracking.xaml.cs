@@ -42,6 +42,7 @@ namespace Isportive
         //quitter le mode tracking
         private void buttonQuitter_Click(object sender, RoutedEventArgs e)
         {
+            buttonStop_Click(sender, e);
             Uri uri = new Uri("/ecranPrincipal.xaml", UriKind.Relative);
             NavigationService.Navigate(uri);
         }
@@ -59,12 +60,15 @@ namespace Isportive
 
         private void accelerometer_ReadingChanged(object sender, AccelerometerReadingEventArgs e)
         {
-            TextX.Text = e.X.ToString();
-            TextY.Text = e.Y.ToString();
-            TextZ.Text = e.Z.ToString();
+            Deployment.Current.Dispatcher.BeginInvoke(() =>
+            {
+                TextX.Text = e.X.ToString();
+                TextY.Text = e.Y.ToString();
+                TextZ.Text = e.Z.ToString();
 
 
-            envoiDonnees(e.X.ToString(),e.Y.ToString(),e.Z.ToString(),TextLatitude.Text,TextLongitude.Text);
+                envoiDonnees(e.X.ToString(),e.Y.ToString(),e.Z.ToString(),TextLatitude.Text,TextLongitude.Text);
+            });
         }
 
         private void CreateGeoPositionEmulator()
@@ -117,7 +121,7 @@ namespace Isportive
             var request = gestFichier.getInfoLien() + "mobile/tracking.php?log_itracking=" + Uri.EscapeDataString(log_u) + "&pwd_itracking=" + Uri.EscapeDataString(pwd_u) + "&num_itracking=" + Uri.EscapeDataString(num_u) + "&act_itracking=marche";
             HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(request);
 
-            HttpWReq.ContentType = "multipart/form-data;";
+            HttpWReq.ContentType = "text/plain";
             HttpWReq.Method = "POST";
 
             // Start the asynchronous operation to write the stored readings, then get the response

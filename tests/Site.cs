@@ -124,8 +124,11 @@ namespace Isportive.Tests
 
             Faire("tap buttonEnd");
             Assert.Equal("", Montre().Replace(";", "") + Texte("TextStatus"));
-            Faire("tap buttonQuitter");
+            // Quitter pendant le tracking l'arrête : plus rien n'est envoyé.
+            int envoyes = site.Releves("max").Count;
+            Faire("tap buttonStart", "tap buttonQuitter", "wait 2");
             Assert.IsType<ecranprincipal>(Ecran.Page());
+            Assert.Equal(envoyes, site.Releves("max").Count);
         }
     }
 }

@@ -14,10 +14,10 @@ namespace Isportive
 
         private bool phoneApplicationInitialized = false; 
 
-        private PhoneApplicationFrame f;
+        private PhoneApplicationFrame rootFrame;
         public PhoneApplicationFrame RootFrame {
-            get { return f; }
-            private set { f = value; }
+            get { return rootFrame; }
+            private set { rootFrame = value; }
         }
 
         // Constructeur pour l'objet Application

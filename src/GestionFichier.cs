@@ -59,8 +59,7 @@ namespace Isportive
                 return line;
             }
             catch {
-                line = erreur;
-                return line;
+                return erreur;
             }
         }
 

@@ -38,7 +38,7 @@ namespace Isportive
             string url = this.lien + "mobile/recept_friends.php?login_f=" + Uri.EscapeDataString(log_u) + "&pwd_f=" + Uri.EscapeDataString(pwd_u) + "&num_f=" + Uri.EscapeDataString(num_u);
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
             request.Method = "GET";
-            IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(GetStatusesCallBack), request);
+            request.BeginGetResponse(new AsyncCallback(GetStatusesCallBack), request);
 
         }
 
@@ -96,9 +96,9 @@ namespace Isportive
             loc_pushpin.Latitude = 45.7797;
             loc_pushpin.Longitude = 3.08694;
             Microsoft.Phone.Controls.Maps.Pushpin pin = new Microsoft.Phone.Controls.Maps.Pushpin();
-            pin.Location = (loc_pushpin);
+            pin.Location = loc_pushpin;
             pin.Background = new SolidColorBrush(Colors.Red);
-            pin.Tag = ("Ami 1");
+            pin.Tag = "Ami 1";
 
             //----------------------- Ajouter des pushpins
 

@@ -68,12 +68,11 @@ namespace Isportive
             mdp = passwordBoxPwd.Text;
             num = textBoxCode.Text;
 
-            string url = null;
-            url = this.lien + "mobile/validation.php?log_iconnect=" + Uri.EscapeDataString(this.log) + "&pwd_iconnect=" + Uri.EscapeDataString(this.mdp) + "&num_iconnect=" + Uri.EscapeDataString(this.num);
+            string url = this.lien + "mobile/validation.php?log_iconnect=" + Uri.EscapeDataString(this.log) + "&pwd_iconnect=" + Uri.EscapeDataString(this.mdp) + "&num_iconnect=" + Uri.EscapeDataString(this.num);
          
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
             request.Method = "GET";
-            IAsyncResult result = (IAsyncResult)request.BeginGetResponse(new AsyncCallback(GetStatusesCallBack), request); 
+            request.BeginGetResponse(new AsyncCallback(GetStatusesCallBack), request); 
         }
 
         #region Asynchronous code

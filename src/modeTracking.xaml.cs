@@ -118,8 +118,8 @@ namespace Isportive
              string num_u = connectionInfo[2];
 
             // Create a HTTP Web Request
-            var request = gestFichier.getInfoLien() + "mobile/tracking.php?log_itracking=" + Uri.EscapeDataString(log_u) + "&pwd_itracking=" + Uri.EscapeDataString(pwd_u) + "&num_itracking=" + Uri.EscapeDataString(num_u) + "&act_itracking=marche";
-            HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(request);
+            var url = gestFichier.getInfoLien() + "mobile/tracking.php?log_itracking=" + Uri.EscapeDataString(log_u) + "&pwd_itracking=" + Uri.EscapeDataString(pwd_u) + "&num_itracking=" + Uri.EscapeDataString(num_u) + "&act_itracking=marche";
+            HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(url);
 
             HttpWReq.ContentType = "text/plain";
             HttpWReq.Method = "POST";
@@ -184,9 +184,9 @@ namespace Isportive
         public void GetStatusesCallBack(IAsyncResult result)
         {
             HttpWebResponse response = (HttpWebResponse)((HttpWebRequest)result.AsyncState).EndGetResponse(result);
-            StreamReader streamReader1 = new StreamReader(response.GetResponseStream());
-            string responseString = streamReader1.ReadToEnd();
-            streamReader1.Close();
+            StreamReader streamReader = new StreamReader(response.GetResponseStream());
+            string responseString = streamReader.ReadToEnd();
+            streamReader.Close();
             response.Close();
 
                 responseString = responseString + " " + enregistrement;

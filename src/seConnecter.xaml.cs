@@ -92,9 +92,9 @@ namespace Isportive
                 });
                 return;
             }
-            StreamReader streamReader1 = new StreamReader(response.GetResponseStream());
-            string responseString = streamReader1.ReadToEnd();
-            streamReader1.Close();
+            StreamReader streamReader = new StreamReader(response.GetResponseStream());
+            string responseString = streamReader.ReadToEnd();
+            streamReader.Close();
             response.Close();
 
             if (responseString == "Id_OK")

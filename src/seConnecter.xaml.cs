@@ -26,7 +26,7 @@ namespace Isportive
             InitializeComponent();
             GestionFichier gestFichier = MainPage.getGestionFichier();
             this.lien = gestFichier.getInfoLien();
-            if (!gestFichier.getInfoConnection().Contains("Need to create directory and the file first."))
+            if (!gestFichier.getInfoConnection().Contains(GestionFichier.erreur))
             {
                 if (gestFichier.getInfoConnection().Contains("\n"))
                 {
